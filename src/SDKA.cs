@@ -71,8 +71,10 @@ public class SDKA : MonoBehaviour
         {
             try
             {
-                unityClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-                currActivity = unityClass.GetStatic<AndroidJavaObject>("currentActivity");
+                unityClass ??= new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+                AndroidJavaObject activity = unityClass.GetStatic<AndroidJavaObject>("currentActivity");
+                currActivity?.Dispose();
+                currActivity = activity;
             }
             catch (System.Exception e)
             {

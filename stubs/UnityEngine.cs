@@ -43,6 +43,10 @@ namespace UnityEngine
         {
             return (T)(type.GetField(fieldName) ?? throw new MissingFieldException(type.Name, fieldName)).GetValue(null);
         }
+
+        public void Dispose()
+        {
+        }
     }
 
     public class AndroidJavaClass(string className) : AndroidJavaObject(Type.GetType(className, true))

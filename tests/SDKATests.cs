@@ -2,7 +2,6 @@ using com.unity3d.player;
 using UnityEngine;
 using Xunit;
 
-// One class, as SDKA and the stand-in hold static state.
 public class SDKATests
 {
     [Fact]
